@@ -14,8 +14,8 @@ namespace Valbefen.MediaConverter
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Starts with an empty config so the loops below still work when no file exists or loading
-        /// returns null.
+        /// Starts empty; the constructor fills it from appConfig.xml, or with the built-ins when
+        /// there is no such file or it cannot be read.
         /// </summary>
         private clsXmlAppConfig currentclsXmlAppConfig = new clsXmlAppConfig();
         //装载XML的变量
@@ -63,8 +63,13 @@ namespace Valbefen.MediaConverter
                 if (this.currentclsXmlAppConfig == null)
                 {
                     this.currentclsXmlAppConfig = new clsXmlAppConfig();
+                    this.currentclsXmlAppConfig.init();
                 }
 
+            }
+            else
+            {
+                this.currentclsXmlAppConfig.init();
             }
             //读格式
             foreach (clsParameterOptionScheme cpos in this.currentclsXmlAppConfig.arrlistParameterOptionSchemes)
@@ -164,8 +169,9 @@ namespace Valbefen.MediaConverter
             /// <param name="myUserControlComboBox"></param>
             private void loadParameterTouserControlComboBox(clsParameterOptionSchemeItem cposi, UserControlComboBox myUserControlComboBox)
             {
-                // A null or empty value array adds nothing, but the drop-down style below is still
-                // set. Items are appended to whatever the box already holds.
+                // The box's old list is cleared first. A null or empty value array adds nothing,
+                // but the drop-down style below is still set.
+                myUserControlComboBox.clearComboData();
                 if (cposi.ParameterValue != null)
                 {
                     if (cposi.ParameterValue.Length > 0)

@@ -56,7 +56,15 @@ namespace Valbefen.MediaConverter
         [Browsable(true)]
         public override string Text
         {
-            get { return this.comboBoxData.Text; }
+            get
+            {
+                // 只能选择而没有选中时为空，Mono在改成只能选择后会返回以前输入的文字
+                if ((this.comboBoxData.DropDownStyle == ComboBoxStyle.DropDownList) && (this.comboBoxData.SelectedIndex == -1))
+                {
+                    return "";
+                }
+                return this.comboBoxData.Text;
+            }
             set { this.comboBoxData.Text = value; }
         }
 

@@ -29,9 +29,7 @@ namespace Valbefen.MediaConverter
         /// </summary>
         public clsXmlAppConfig()
         {
-            // Every instance, including one XmlSerializer creates while loading, starts with the
-            // built-in schemes and presets.
-            init();
+            // Starts empty, as XmlSerializer creates it while loading; init() adds the built-ins.
         }
 
         /// <summary>
