@@ -57,8 +57,7 @@ namespace Valbefen.MediaConverter
             {
 
                 // Relative path, resolved against the working directory; Form1_FormClosed writes
-                // back to the same path. The preset buttons that use configxml save to config.xml
-                // in the base directory, which is a separate file.
+                // back to the same path, saved presets included.
                 this.currentclsXmlAppConfig = ClsXmlSerialization.Load<clsXmlAppConfig>("appConfig.xml");
                 if (this.currentclsXmlAppConfig == null)
                 {
@@ -319,11 +318,37 @@ namespace Valbefen.MediaConverter
             /// <returns></returns>
             public Boolean saveUsersSchemes(string strUserSchemes)
             {
+                // 方案不保存路径，getUserSchems要的文件路径用方案名字代替
+                clsParameter cpNew = getUserSchems(strUserSchemes);
+                cpNew.ParameterName = strUserSchemes;
+                //替换同名的方案
+                for (int i = 0; i < this.currentclsXmlAppConfig.arrlistParameters.Count; i++)
+                {
+                    if (((clsParameter)this.currentclsXmlAppConfig.arrlistParameters[i]).ParameterName == strUserSchemes)
+                    {
+                        this.currentclsXmlAppConfig.arrlistParameters[i] = cpNew;
+                        return true;
+                    }
+                }
+                this.currentclsXmlAppConfig.arrlistParameters.Add(cpNew);
                 return true;
             }
+            /// <summary>
+            /// 删除方案
+            /// </summary>
+            /// <param name="strUserSchemes">方案名字</param>
+            /// <returns>有没有这个方案</returns>
             public Boolean deleteUsersSchemes(string strUserSchemes)
             {
-                return true;
+                foreach (clsParameter cp in this.currentclsXmlAppConfig.arrlistParameters)
+                {
+                    if (cp.ParameterName == strUserSchemes)
+                    {
+                        this.currentclsXmlAppConfig.arrlistParameters.Remove(cp);
+                        return true;
+                    }
+                }
+                return false;
             }
         #endregion
         
@@ -437,61 +462,8 @@ namespace Valbefen.MediaConverter
             //当保存方案按下时
             private void btnSaveUserSchemes_Click(object sender, EventArgs e)
             {
-                //查找要保存的数据
-                XmlElement xmlElementUserSchemeItem = null;
-                // The loop does not stop at a match, so with duplicate names the last item is the
-                // one overwritten.
-                foreach (XmlElement xmlElementUserSchemeName in configxml.GetElementsByTagName("UserSchemeName"))
-                {
-                    if (xmlElementUserSchemeName.InnerText == comboBoxUserSchemes.Text)
-                    {
-                        xmlElementUserSchemeItem =(XmlElement)( xmlElementUserSchemeName.ParentNode);
-                    }
-                }
-                //创建新的列
-                if (xmlElementUserSchemeItem == null)
-                {
-                    xmlElementUserSchemeItem = configxml.CreateElement("UserSchemeItem");
-                    ((XmlElement)(configxml.GetElementsByTagName("UserSchemes")[0])).AppendChild(xmlElementUserSchemeItem);
-                }
-                //清空已有列
-                else
-                {
-                    // RemoveAll drops the item's children and attributes. The item keeps its place
-                    // under UserSchemes and is rebuilt below.
-                    xmlElementUserSchemeItem.RemoveAll();
-                }
-                //创建方案名称
-                XmlElement xmlElementUserSchemeName1 = configxml.CreateElement("UserSchemeName");
-                XmlNode xmlNode_UserSchemeName1 = configxml.CreateTextNode(comboBoxUserSchemes.Text);
-                xmlElementUserSchemeItem.AppendChild(xmlElementUserSchemeName1);
-                xmlElementUserSchemeName1.AppendChild(xmlNode_UserSchemeName1);
-
-
-                 //创建格式
-                XmlElement xmlElementfmt1 = configxml.CreateElement("fmt");
-                XmlNode xmlNode_fmt1 = configxml.CreateTextNode(comboBoxAllFiletoFileFormat.Text);
-                xmlElementUserSchemeItem.AppendChild(xmlElementfmt1);
-                xmlElementfmt1.AppendChild(xmlNode_fmt1);
-
-                // These names are the keys loadUsersSchemes switches on. Changing one side without
-                // the other loses that option on load.
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-s size", userControlComboBoxSSize.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-ac channels", userControlComboBoxAcChannels.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-acodec codec", userControlComboBoxAcodecCodec.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-ar freq", userControlComboBoxArFreq.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-ab bitrate", userControlComboBoxAbBitrate.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-b bitrate", userControlComboBoxBBitrate.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-r fps", userControlComboBoxRFps.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-aspect aspect", userControlComboBoxAspect.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-bt tolerance", userControlComboBoxBtTolerance.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-maxrate bitrate", userControlComboBoxMaxrateBitrate.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-minrate bitreate", userControlComboBoxMinrateBitreate.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-bufsize size", userControlComboBoxBufsizeSize.Text);
-                saveComboBoxTextUserSchemeToXml(xmlElementUserSchemeItem, "-vcodec codec", userControlComboBoxVcodecCodec.Text);
-   
                 //保存
-                configxml.Save(System.AppDomain.CurrentDomain.BaseDirectory + "config.xml");
+                saveUsersSchemes(this.comboBoxUserSchemes.Text);
                 // The name is added to the list only when it is new, so saving over a preset
                 // leaves a single entry.
                 if (this.comboBoxUserSchemes.Items.Contains(this.comboBoxUserSchemes.Text) == false)
@@ -529,23 +501,8 @@ namespace Valbefen.MediaConverter
             //当删除方案时
             private void btnDeleteUserSchemes_Click(object sender, EventArgs e)
             {
-                //查找
-                XmlElement xmlElementUserSchemeItem = null;
-                foreach (XmlElement xmlElementUserSchemeName in configxml.GetElementsByTagName("UserSchemeName"))
-                {
-                    if (xmlElementUserSchemeName.InnerText == comboBoxUserSchemes.Text)
-                    {
-                        xmlElementUserSchemeItem = (XmlElement)(xmlElementUserSchemeName.ParentNode);
-                        break;
-                    }
-                }
                 //删除
-                if (xmlElementUserSchemeItem != null)
-                {
-                    // Only the first item with that name is removed.
-                    configxml.GetElementsByTagName("UserSchemes")[0].RemoveChild(xmlElementUserSchemeItem);
-                    configxml.Save(System.AppDomain.CurrentDomain.BaseDirectory + "config.xml");
-                }
+                deleteUsersSchemes(this.comboBoxUserSchemes.Text);
                 // Removing a name that is not in the list does nothing; the text is cleared either
                 // way.
                 this.comboBoxUserSchemes.Items.Remove(this.comboBoxUserSchemes.Text);
