@@ -360,8 +360,8 @@ namespace Valbefen.MediaConverter
             //当裁剪状态改变时
             private void chkCaiJian_CheckedChanged(object sender, EventArgs e)
             {
-                // Only ReadOnly changes here. Enabled, which createStrParameter and getUserSchems
-                // test, is left as it was.
+                // Only ReadOnly changes here; createStrParameter reads it, and getUserSchems's
+                // times count only through isCut.
                 if (this.chkCaiJian.Checked)
                 {
                     this.txtSSPosition.ReadOnly = false;
@@ -603,17 +603,16 @@ namespace Valbefen.MediaConverter
                 //裁剪视频加音频的选项
 
                 string strtemp = "";//暂时存放
-                // -t and -ss are placed after -i, so ffmpeg applies them to the output. Only
-                // Enabled is tested here, and chkCaiJian changes ReadOnly instead, so any
-                // non-empty time text is used.
-                if ((txtTDuration.Enabled == true) && (txtTDuration.Text!=""))
+                // -t and -ss are placed after -i, so ffmpeg applies them to the output. The times
+                // are used only while chkCaiJian leaves their boxes editable.
+                if ((txtTDuration.ReadOnly == false) && (txtTDuration.Text!=""))
                 {
                     // Full-width colons become ASCII colons and spaces are removed. "11：22：33 "
                     // becomes "11:22:33", the form the tooltip suggests.
                     strtemp = txtTDuration.Text.Replace("：", ":").Replace(" ", "");
                     strResult += "  -t   " + strtemp;
                 }
-                if ((txtSSPosition.Enabled == true) && (txtSSPosition.Text != ""))
+                if ((txtSSPosition.ReadOnly == false) && (txtSSPosition.Text != ""))
                 {
                     strtemp = txtSSPosition.Text.Replace("：", ":").Replace(" ", "");
                     strResult += "  -ss   " + strtemp;
@@ -630,9 +629,9 @@ namespace Valbefen.MediaConverter
                         //找到选项里的控件
                         if ((myControl is UserControlComboBox) && (myControl.Enabled == true))
                         {
-                            // Empty text and "自动" both leave the option to ffmpeg's default. The
+                            // Empty text and "auto" both leave the option to ffmpeg's default. The
                             // flag itself comes from the control's Tag, for example " -ab ".
-                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "自动"))
+                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "auto"))
                             {
                                 strResult = strResult + " " + ((UserControlComboBox)(myControl)).Tag + " " + ((UserControlComboBox)(myControl)).Text;
                             }
@@ -653,14 +652,14 @@ namespace Valbefen.MediaConverter
                         //找到选项里的控件
                         if ((myControl is UserControlComboBox) && (myControl.Enabled == true))
                         {
-                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "自动"))
+                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "auto"))
                             {
                                 strResult = strResult + " " + ((UserControlComboBox)(myControl)).Tag + " " + ((UserControlComboBox)(myControl)).Text;
                             }
                         }
                     }
                     //加上vcodec!
-                    if ((userControlComboBoxVcodecCodec.Enabled == true) && (userControlComboBoxVcodecCodec.Text != "")&& (userControlComboBoxVcodecCodec.Text != "自动"))
+                    if ((userControlComboBoxVcodecCodec.Enabled == true) && (userControlComboBoxVcodecCodec.Text != "")&& (userControlComboBoxVcodecCodec.Text != "auto"))
                     {
                         strResult = strResult + " " + userControlComboBoxVcodecCodec.Tag + " " + userControlComboBoxVcodecCodec.Text;
                     }

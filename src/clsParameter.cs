@@ -156,7 +156,7 @@ namespace Valbefen.MediaConverter
                 #endregion
 
                 #region 处理音频相关属性
-                // With isAC false no audio option is written at all.
+                // With isAC false only -an is written.
                 if(isAC)
                 {
 
@@ -164,6 +164,10 @@ namespace Valbefen.MediaConverter
                     parameter+=fun1("-ar",ArFreq);
                     parameter+=fun1("-ac",AcChannels );
                     parameter+=fun1("-acodec ", AcCodecCodec );
+                }
+                else
+                {
+                    parameter+=" -an ";
                 }
                 #endregion
 
@@ -191,6 +195,10 @@ namespace Valbefen.MediaConverter
                     }
                    
 
+                }
+                else
+                {
+                    parameter+=" -vn ";
                 }
                 #endregion
 

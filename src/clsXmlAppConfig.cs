@@ -188,8 +188,7 @@ namespace Valbefen.MediaConverter
             // No VCodecCodec is set, so it stays null and no -vcodec option is written.
             paraitem.RFps = "15";
 
-            // isVn true makes createParameter write the video options; nothing here ever emits
-            // -vn.
+            // isVn true makes createParameter write the video options; false would write -vn.
             paraitem.isAC = true;
             paraitem.isVn=true;
             arrlistParameters.Add(paraitem);

@@ -81,6 +81,45 @@ namespace Valbefen.MediaConverter.Tests
         }
 
         /// <summary>
+        /// Answers the file dialog that btnAddFile opens as a user does: the names typed in its
+        /// file name box, quoted, then its Open button.
+        /// </summary>
+        protected void AddFiles(params string[] arrPaths)
+        {
+            OpenFileDialog ofd = Get<OpenFileDialog>("openFileDialog1");
+            ofd.InitialDirectory = Path.GetDirectoryName(arrPaths[0]);
+            Timer timer = new Timer();
+            timer.Interval = 300;
+            timer.Tick += delegate
+            {
+                Button btnOpen = (Button)DialogField(ofd, "openSaveButton");
+                if (btnOpen.CanSelect)
+                {
+                    timer.Stop();
+                    ((ComboBox)DialogField(ofd, "fileNameComboBox")).Text = "\"" + string.Join("\" \"", arrPaths) + "\"";
+                    btnOpen.PerformClick();
+                }
+            };
+            timer.Start();
+            Click("btnAddFile");
+            timer.Dispose();
+        }
+
+        private static object DialogField(FileDialog fd, string strName)
+        {
+            return typeof(FileDialog).GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+        }
+
+        /// <summary>
+        /// The text of a row's named cell, as btnAddFile names them.
+        /// </summary>
+        protected string Cell(int intRow, string strKey)
+        {
+            ListViewItem lvi = Get<ListView>("listView1").Items[intRow];
+            return lvi.SubItems[lvi.SubItems.IndexOfKey(strKey)].Text;
+        }
+
+        /// <summary>
         /// Picks an entry of a drop-down as the user does, which raises SelectionChangeCommitted.
         /// </summary>
         protected void Choose(string strComboBox, string strItem)
