@@ -237,7 +237,11 @@ namespace Valbefen.MediaConverter
         public string createParameter(clsParameter[] arrParameters)
         {
             string parameter="";
-         
+            // 每项一行，和转换线程运行的一样，用批处理文件的换行
+            foreach (clsParameter cp in arrParameters)
+            {
+                parameter += "ffmpeg\\ffmpeg.exe" + cp.createParameter() + "\r\n";
+            }
             return parameter;
         }
 
