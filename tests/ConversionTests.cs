@@ -50,6 +50,12 @@ namespace Valbefen.MediaConverter.Tests
             return ((clsParameter)Call("getUserSchems", strClip)).createParameter();
         }
 
+        private static void Pump()
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+
         /// <summary>
         /// Pumps the window until the row's progress shows an end, then until ffmpeg and the
         /// worker thread are done.
@@ -59,18 +65,15 @@ namespace Valbefen.MediaConverter.Tests
             DateTime dtEnd = DateTime.Now.AddSeconds(60);
             while (Cell(intRow, "JinDu") != "已转换完成" && Cell(intRow, "JinDu") != "转换不成功" && DateTime.Now < dtEnd)
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Pump();
             }
             while (Process.GetProcessesByName("ffmpeg").Length > 0 && DateTime.Now < dtEnd)
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Pump();
             }
             for (int i = 0; i < 25; i++)
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Pump();
             }
             return Cell(intRow, "JinDu");
         }
