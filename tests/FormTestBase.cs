@@ -86,7 +86,6 @@ namespace Valbefen.MediaConverter.Tests
         protected void AddFiles(params string[] arrPaths)
         {
             OpenFileDialog ofd = Get<OpenFileDialog>("openFileDialog1");
-            ofd.InitialDirectory = Path.GetDirectoryName(arrPaths[0]);
             Timer timer = new Timer();
             timer.Interval = 300;
             timer.Tick += delegate
