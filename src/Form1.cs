@@ -474,30 +474,6 @@ namespace Valbefen.MediaConverter
                 
                 
             }
-            //保存一项格式
-            private void saveComboBoxTextUserSchemeToXml(XmlElement myxmlElementUserSchemeItem,string strParameterName, string strParameterValue)
-            {
-                //是空就跳过
-                if (strParameterValue != "")
-                {
-                    XmlElement xmlElementParameter = configxml.CreateElement("Parameter");
-                    myxmlElementUserSchemeItem.AppendChild(xmlElementParameter);
-
-                    //参数名称
-                    XmlElement xmlElementParameterName = configxml.CreateElement("ParameterName");
-                    XmlNode xmlNodeParameterName = configxml.CreateTextNode(strParameterName);
-                    xmlElementParameter.AppendChild(xmlElementParameterName);
-                    xmlElementParameterName.AppendChild(xmlNodeParameterName);
-
-                    //参数的值
-                    XmlElement xmlElementParameterValue = configxml.CreateElement("ParameterValue");
-                    XmlNode xmlNodeParameterValue = configxml.CreateTextNode(strParameterValue);
-                    xmlElementParameter.AppendChild(xmlElementParameterValue);
-                    xmlElementParameterValue.AppendChild(xmlNodeParameterValue);
-
-                }
-
-            }
             //当删除方案时
             private void btnDeleteUserSchemes_Click(object sender, EventArgs e)
             {
