@@ -659,7 +659,7 @@ namespace Valbefen.MediaConverter
                 }
                 // GetDirectoryName of a file at a drive root already ends in "\", so "C:\" becomes
                 // "C:\\". The replacement before the return collapses it.
-                strDestinationDirName+="\\";
+                strDestinationDirName+=Path.DirectorySeparatorChar;
                 string strFileName = Path.GetFileNameWithoutExtension(strFilePath);
                 // The format name serves both as the output extension and as the -f value.
                 string strFileCompletedName = strDestinationDirName + strFileName + "." + comboBoxAllFiletoFileFormat.Text;
@@ -1078,7 +1078,7 @@ namespace Valbefen.MediaConverter
                 {
                     strDestinationDirName = txtDir.Text;
                 }
-                strDestinationDirName += "\\";
+                strDestinationDirName += Path.DirectorySeparatorChar;
                 string strFileName = Path.GetFileNameWithoutExtension(strFilePath);
                 string strFileCompletedName = strDestinationDirName + strFileName + "." + comboBoxAllFiletoFileFormat.Text;
                 int intFilecount = 1;

@@ -137,13 +137,13 @@ namespace Valbefen.MediaConverter.Tests
         public void OutputGoesBesideTheSourceOrToTheChosenFolderUnderAFreeName()
         {
             NewForm();
-            StringAssert.EndsWith("\"" + strDir + "\\clip.3gp\"", Command());
-            string strTaken = strDir + "\\clip.3gp";
+            string strTaken = Path.Combine(strDir, "clip.3gp");
+            StringAssert.EndsWith("\"" + strTaken + "\"", Command());
             File.WriteAllText(strTaken, "");
             try
             {
-                StringAssert.EndsWith("\"" + strDir + "\\clip-1.3gp\"", Command());
-                StringAssert.EndsWith("\"" + strDir + "\\clip-1.3gp\" ", AllFilesCommand());
+                StringAssert.EndsWith("\"" + Path.Combine(strDir, "clip-1.3gp") + "\"", Command());
+                StringAssert.EndsWith("\"" + Path.Combine(strDir, "clip-1.3gp") + "\" ", AllFilesCommand());
             }
             finally
             {
@@ -154,7 +154,7 @@ namespace Valbefen.MediaConverter.Tests
             Assert.IsTrue(Get<TextBox>("txtDir").Enabled);
             Assert.IsTrue(Get<Button>("btnSelectDir").Enabled);
             Get<TextBox>("txtDir").Text = "/srv/out";
-            StringAssert.EndsWith("\"/srv/out\\clip.3gp\"", Command());
+            StringAssert.EndsWith("\"/srv/out/clip.3gp\"", Command());
         }
 
         [Test]
