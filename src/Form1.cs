@@ -666,8 +666,8 @@ namespace Valbefen.MediaConverter
                 int intFilecount=1;
                 // Suffixes are tried from 1 upward: with "a.3gp" and "a-1.3gp" present, the output
                 // is "a-2.3gp". The check runs when the command is built, not when the conversion
-                // starts.
-                while (System.IO.File.Exists(strFileCompletedName)==true)
+                // starts, so names already waiting in the queue count as taken too.
+                while ((System.IO.File.Exists(strFileCompletedName)==true) || (isInDuiLie(strFileCompletedName)==true))
                 {
                     strFileCompletedName = strDestinationDirName + strFileName + "-" + intFilecount.ToString() + "." + comboBoxAllFiletoFileFormat.Text;
                     intFilecount++;
@@ -941,6 +941,20 @@ namespace Valbefen.MediaConverter
                 
             }
             /// <summary>
+            /// 队列中是否已有命令输出到这个文件
+            /// </summary>
+            private bool isInDuiLie(string strFileCompletedName)
+            {
+                foreach (ConvertData myConvertData in alDuiLie)
+                {
+                    if (myConvertData.strParameter.Contains("\"" + strFileCompletedName + "\""))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+            /// <summary>
             /// 从队列中弹出一个对象
             /// </summary>
             /// <returns></returns>
@@ -1082,7 +1096,7 @@ namespace Valbefen.MediaConverter
                 string strFileName = Path.GetFileNameWithoutExtension(strFilePath);
                 string strFileCompletedName = strDestinationDirName + strFileName + "." + comboBoxAllFiletoFileFormat.Text;
                 int intFilecount = 1;
-                while (System.IO.File.Exists(strFileCompletedName) == true)
+                while ((System.IO.File.Exists(strFileCompletedName) == true) || (isInDuiLie(strFileCompletedName) == true))
                 {
                     strFileCompletedName = strDestinationDirName + strFileName + "-" + intFilecount.ToString() + "." + comboBoxAllFiletoFileFormat.Text;
                     intFilecount++;
