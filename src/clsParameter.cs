@@ -160,10 +160,10 @@ namespace Valbefen.MediaConverter
                 if(isAC)
                 {
 
-                    parameter+=fun1("-ab",AbBitRate);
-                    parameter+=fun1("-ar",ArFreq);
-                    parameter+=fun1("-ac",AcChannels );
-                    parameter+=fun1("-acodec ", AcCodecCodec );
+                    parameter+=createOption("-ab",AbBitRate);
+                    parameter+=createOption("-ar",ArFreq);
+                    parameter+=createOption("-ac",AcChannels );
+                    parameter+=createOption("-acodec ", AcCodecCodec );
                 }
                 else
                 {
@@ -183,15 +183,15 @@ namespace Valbefen.MediaConverter
                     }
                     else
                     {
-                        parameter+=fun1("-b",BBitRate);
-                        parameter+=fun1("-r",RFps);//设置帧速度，帧速来源原视频帧速
-                        parameter+=fun1("-s",SSzie);//设置分辨率。320x240，和原始视频不一样，则会变形
-                        parameter+=fun1("-aspect ",AsPect);//设置分辨率。大小,范围[32,1024]，高度，可以通过宽度和长宽比计算
-                        parameter+=fun1("-bt",BtTolerance);
-                        parameter+=fun1("-maxrate",MaxrateBitrate);//最大码率，可通过总时和总大小计算
-                        parameter+=fun1("-minrate",MinrateBitrate);//最小码率，
-                        parameter+=fun1("-bufsize",BufSize);//解码时设置的内存大小，越大越好……要通过实验来调整
-                        parameter += fun1("-vcodec", VCodecCodec);
+                        parameter+=createOption("-b",BBitRate);
+                        parameter+=createOption("-r",RFps);//设置帧速度，帧速来源原视频帧速
+                        parameter+=createOption("-s",SSzie);//设置分辨率。320x240，和原始视频不一样，则会变形
+                        parameter+=createOption("-aspect ",AsPect);//设置分辨率。大小,范围[32,1024]，高度，可以通过宽度和长宽比计算
+                        parameter+=createOption("-bt",BtTolerance);
+                        parameter+=createOption("-maxrate",MaxrateBitrate);//最大码率，可通过总时和总大小计算
+                        parameter+=createOption("-minrate",MinrateBitrate);//最小码率，
+                        parameter+=createOption("-bufsize",BufSize);//解码时设置的内存大小，越大越好……要通过实验来调整
+                        parameter += createOption("-vcodec", VCodecCodec);
                     }
                    
 
@@ -213,17 +213,18 @@ namespace Valbefen.MediaConverter
         /// <summary>
         /// 把参数转为字符
         /// </summary>
-        /// <param name="str1">表达式</param>
-        /// <param name="str2">值</param>
+        /// <param name="strOption">表达式</param>
+        /// <param name="strValue">值</param>
         /// <returns></returns>
-        private string fun1(string str1,string str2)
+        private string createOption(string strOption,string strValue)
         {
             string str="";
             // Null, empty or auto in any case yields an empty string, omitting the option:
-            // fun1("-s", "320x240") gives " -s 320x240 ", fun1("-s", "Auto") gives nothing.
-            if (!string.IsNullOrEmpty(str2) && str2.ToUpper() != "auto".ToUpper()) 
+            // createOption("-s", "320x240") gives " -s 320x240 ", createOption("-s", "Auto")
+            // gives nothing.
+            if (!string.IsNullOrEmpty(strValue) && strValue.ToUpper() != "auto".ToUpper()) 
             {
-                str=" "+str1+" "+str2+" ";
+                str=" "+strOption+" "+strValue+" ";
             }
             return str;
         }
