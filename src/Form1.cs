@@ -607,9 +607,9 @@ namespace Valbefen.MediaConverter
                         {
                             // Empty text and "auto" both leave the option to ffmpeg's default. The
                             // flag itself comes from the control's Tag, for example " -ab ".
-                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "auto"))
+                            if ((myControl.Text != "") && (myControl.Text != "auto"))
                             {
-                                strResult = strResult + " " + ((UserControlComboBox)(myControl)).Tag + " " + ((UserControlComboBox)(myControl)).Text;
+                                strResult = strResult + " " + myControl.Tag + " " + myControl.Text;
                             }
                         }
                     }
@@ -628,9 +628,9 @@ namespace Valbefen.MediaConverter
                         //找到选项里的控件
                         if ((myControl is UserControlComboBox) && (myControl.Enabled == true))
                         {
-                            if ((((UserControlComboBox)(myControl)).Text != "") && (((UserControlComboBox)(myControl)).Text != "auto"))
+                            if ((myControl.Text != "") && (myControl.Text != "auto"))
                             {
-                                strResult = strResult + " " + ((UserControlComboBox)(myControl)).Tag + " " + ((UserControlComboBox)(myControl)).Text;
+                                strResult = strResult + " " + myControl.Tag + " " + myControl.Text;
                             }
                         }
                     }
@@ -695,7 +695,7 @@ namespace Valbefen.MediaConverter
                 if (chkAn.Checked == true)
                 {
                     //将组控件里面的组件全部禁用
-                    foreach (Control myControl in this.groupBox4.Controls[0].Controls)
+                    foreach (Control myControl in this.flowLayoutPanel1.Controls)
                     {
                         if ((myControl is UserControlComboBox))
                         {
@@ -705,7 +705,7 @@ namespace Valbefen.MediaConverter
                 }
                 else
                 {
-                    foreach (Control myControl in this.groupBox4.Controls[0].Controls)
+                    foreach (Control myControl in this.flowLayoutPanel1.Controls)
                     {
                         if ((myControl is UserControlComboBox))
                         {
@@ -916,7 +916,7 @@ namespace Valbefen.MediaConverter
                             }
                             else
                             {
-                                this.Invoke(new setJinDu(mySetJinDu), myConvertData.strListViewItemTag, m.Groups["time"].Value+"秒");
+                                this.Invoke(new setJinDu(mySetJinDu), myConvertData.strListViewItemTag, strTime);
                             }
                         }
                         else if (strOut.Contains("global headers"))
